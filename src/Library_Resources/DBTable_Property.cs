@@ -24,7 +24,7 @@ namespace SolvoRio.Library_Resources
     /// Struct form of DBLayer_Value; being a value type, it is copied on assignment, unlike the
     /// class.
     /// </summary>
-    public struct DBConnect_Value
+    public partial struct DBConnect_Value
     {
         public DBMethods DBConnect;
         public System.Data.DataSet DBDataset;

@@ -116,7 +116,7 @@ namespace SolvoRio.Library_Resources
                     }
                 }
 
-                if (iCount > GlobalParameter.MaximumTab)
+                if (iCount >= GlobalParameter.MaximumTab)
                 {
                     return;
                 }

@@ -351,13 +351,15 @@ namespace SolvoRio.Library_Resources
     public enum DisplayType
     {
         Edit_Allow = 0,
-        Edit_NoAllow = 1
+        Edit_NoAllow = 1,
+        Editable = Edit_Allow
     }
 
     public enum Editable
     {
         Yes = 0,
-        No = 1
+        No = 1,
+        Enable = Yes
     }
 
     public enum EntryStatus

@@ -10,7 +10,7 @@ using SolvoRio.Library_Resources;
 
 namespace SolvoRio.Library_Resources
 {
-    public struct DBConnect_Value
+    public partial struct DBConnect_Value
     {
         public string MAPIComplySchema;
         public string ITSchema;

@@ -287,7 +287,7 @@ namespace SolvoRio.Library_Resources.StandardForm
             cmd.Parameters.Add(new SqlParameter("@OnlineID", SqlDbType.Char, 17, "OnlineID"));
             cmd.Parameters.Add(new SqlParameter("@Post_Code", SqlDbType.Char, 6, "Post_Code")); 
             
-            cmd.Parameters.Add(new SqlParameter("@Org_ROCNo", SqlDbType.Char, 14, "ROC_No"));
+            cmd.Parameters.Add(new SqlParameter("@Org_ROCNo", SqlDbType.Char, 14, "ROC_No") { SourceVersion = DataRowVersion.Original });
         }
 
         public bool DeleteRecord_DBAdapter(Appl_MainKey ApplKey, ref DBLayer_Value _DBLayer)

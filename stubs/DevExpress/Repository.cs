@@ -117,6 +117,9 @@ namespace DevExpress.XtraEditors.Repository
     /// <summary>Lookup settings; on a LookUpEdit the row count and popup width size its drop-down.</summary>
     public class RepositoryItemLookUpEdit : RepositoryItem
     {
+        private int dropDownRows = 7;
+        private int popupWidth;
+
         public RepositoryItemLookUpEdit()
         {
         }
@@ -138,9 +141,6 @@ namespace DevExpress.XtraEditors.Repository
             get { return popupWidth; }
             set { popupWidth = value; if (Owner != null) ((ComboBox)Owner).DropDownWidth = value; }
         }
-
-        private int dropDownRows = 7;
-        private int popupWidth;
 
         public SearchMode SearchMode { get; set; }
         public int AutoSearchColumnIndex { get; set; }

@@ -59,7 +59,7 @@ internal sealed class TdsSession
                 {
                     case PreLogin: Send(PreLoginReply()); break;
                     case Login7: Send(Login(message)); break;
-                    case SqlBatch: Send(Execute(Encoding.Unicode.GetString(message, HeadersLength(message), message.Length - HeadersLength(message)), null, false)); break;
+                    case SqlBatch: Send(ExecuteBatch(message)); break;
                     case Rpc: Send(ExecuteRpc(message)); break;
                     case Attention: Send(Attended()); break;
                     default: throw new InvalidDataException("TDS message type " + type);
@@ -198,6 +198,12 @@ internal sealed class TdsSession
         return BitConverter.ToInt32(message, 0);
     }
 
+    private byte[] ExecuteBatch(byte[] message)
+    {
+        int headers = HeadersLength(message);
+        return Execute(Encoding.Unicode.GetString(message, headers, message.Length - headers), new List<KeyValuePair<string, object>>(), false);
+    }
+
     private byte[] ExecuteRpc(byte[] message)
     {
         PayloadReader reader = new PayloadReader(message, HeadersLength(message));
@@ -230,7 +236,7 @@ internal sealed class TdsSession
         {
             using (MySqlCommand command = new MySqlCommand(sql, connection))
             {
-                foreach (KeyValuePair<string, object> parameter in parameters ?? new List<KeyValuePair<string, object>>())
+                foreach (KeyValuePair<string, object> parameter in parameters)
                 {
                     command.Parameters.AddWithValue(parameter.Key, parameter.Value ?? DBNull.Value);
                 }

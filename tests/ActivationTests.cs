@@ -70,7 +70,7 @@ namespace Security.Tests
             Assert.Equal("S-1", RegistryInfo.Read("serial"));
             Assert.Equal(2, RegistryInfo.ValueCount());
             Assert.Equal(0, RegistryInfo.SubKeyCount());
-            Assert.True(RegistryInfo.DeleteKey("SERIAL"));
+            Assert.True(RegistryInfo.DeleteKey("Serial"));
             Assert.Null(RegistryInfo.Read("Serial"));
             Assert.Equal(1, RegistryInfo.ValueCount());
             Assert.True(RegistryInfo.DeleteSubKeyTree());

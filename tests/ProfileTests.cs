@@ -169,6 +169,22 @@ namespace Security.Tests
         }
 
         [Fact]
+        public void BaseClass_SaveThatTheDatabaseRefusesReturnsFalseAndLeavesTheRow()
+        {
+            Profiles.Store("ACME TRADING", "ROC12345", "ONLINE01", "1 HARBOUR ROAD");
+            CompanyProfile_BaseClass profiles = new CompanyProfile_BaseClass();
+            DBLayer_Value layer = Loaded();
+            CompanyProfile_BaseClass.EntityName entity = profiles.Fetch_DefaultRecord(layer.DBDataset);
+            entity.Address1 = "2 MARKET STREET";
+            layer.DBConnect = new DBConnect_Method();
+            bool saved = true;
+            string shown = Dialogs.Ok(() => saved = profiles.SaveRecord_DBAdapter(ref layer, entity, "EDIT")).Single();
+            Assert.False(saved);
+            Assert.StartsWith("Update Profile: ", shown);
+            Assert.Equal(new[] { "ACME TRADING", "ROC12345", "ONLINE01", "1 HARBOUR ROAD" }, Profiles.Stored().Single());
+        }
+
+        [Fact]
         public void CheckRecordExist_RunsItsSqlOnTheDatabase()
         {
             Profiles.Store("ACME TRADING", "ROC12345", "ONLINE01", "1 HARBOUR ROAD");

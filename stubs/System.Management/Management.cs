@@ -1,6 +1,6 @@
 // Stand-in for WMI's System.Management (Mono's throws NotImplementedException, and WMI is a
 // Windows service that can't be had here). Answers only what MachineInfo asks, from this machine:
-// Win32_Processor's ProcessorId from /proc/cpuinfo, and the VolumeSerialNumber of
+// Win32_Processor's ProcessorId from /proc/cpuinfo (x86 or Arm), and the VolumeSerialNumber of
 // win32_logicaldisk.deviceid="C:" from /etc/machine-id. Anything else throws, as WMI does.
 using System;
 using System.Collections;
@@ -55,6 +55,13 @@ namespace System.Management
                     cpu[line.Substring(0, colon).Trim()] = line.Substring(colon + 1).Trim();
                 }
             }
+            if (!cpu.ContainsKey("cpu family"))
+            {
+                // Arm: the main id register (MIDR) packed from its fields, 16 hex digits as on x86.
+                uint midr = Field(cpu, "CPU implementer") << 24 | Field(cpu, "CPU variant") << 20 | Field(cpu, "CPU architecture") << 16
+                    | Field(cpu, "CPU part") << 4 | Field(cpu, "CPU revision");
+                return midr.ToString("X16");
+            }
             uint family = uint.Parse(cpu["cpu family"], CultureInfo.InvariantCulture);
             uint model = uint.Parse(cpu["model"], CultureInfo.InvariantCulture);
             uint stepping = uint.Parse(cpu["stepping"], CultureInfo.InvariantCulture);
@@ -70,6 +77,15 @@ namespace System.Management
                 }
             }
             return edx.ToString("X8") + eax.ToString("X8");
+        }
+
+        // A /proc/cpuinfo number, hex with "0x" or decimal.
+        private static uint Field(Dictionary<string, string> cpu, string name)
+        {
+            string value = cpu[name];
+            return value.StartsWith("0x", StringComparison.OrdinalIgnoreCase)
+                ? uint.Parse(value.Substring(2), NumberStyles.HexNumber, CultureInfo.InvariantCulture)
+                : uint.Parse(value, CultureInfo.InvariantCulture);
         }
     }
 

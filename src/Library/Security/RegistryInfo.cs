@@ -80,7 +80,7 @@ namespace SolvoRio.Library.Security
                 if (sk1 == null)
                     return true;
                 else
-                    sk1.DeleteValue(KeyName);
+                    sk1.DeleteValue(KeyName.ToUpper());
 
                 return true;
             }

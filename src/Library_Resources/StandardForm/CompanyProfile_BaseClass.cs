@@ -173,7 +173,6 @@ namespace SolvoRio.Library_Resources.StandardForm
                 {
                     flgOK = false;
                 }
-                flgOK = true;
             }
             catch (Exception err)
             {

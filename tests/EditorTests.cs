@@ -33,6 +33,9 @@ namespace Security.Tests
             Display_InputValue.TextValue(text, (string)null, Input_Editable.Yes);
             Assert.Equal("", text.Text);
             Assert.True(text.Enabled);
+            text.Text = "ABC";
+            Display_InputValue.TextValue(text, null, true, AdjustRight.Yes);
+            Assert.Equal("", text.Text);
             Display_InputValue.TextValue(text, 12.50m, Input_Editable.No);
             Assert.Equal(12.50m.ToString(), text.Text);
             Assert.False(text.Enabled);
@@ -136,6 +139,12 @@ namespace Security.Tests
                 Assert.False(Tools.CheckInputField_NotkEmpty(ref other, code, false));
                 Assert.Equal("Invalid code...Please Check !", other.GetError(code));
                 Assert.True(Tools.CheckInputField_NotkEmpty(ref other, code, true));
+                Assert.Equal("", other.GetError(code));
+                TextEdit next = new TextEdit { Text = "Y" };
+                Assert.True(Tools.CheckInputField_NotkEmpty(ref other, next));
+                Assert.False(RA_InputFields.StringInput_Mandatory(ref other, code, false));
+                Assert.True(RA_InputFields.StringInput_Mandatory(ref other, code, true));
+                Assert.True(RA_InputFields.StringInput_Mandatory(ref other, next));
 
                 LookUpEdit lookup = new LookUpEdit();
                 DXValidationProvider third = Provider(form);
@@ -179,6 +188,9 @@ namespace Security.Tests
                 amount.Text = "-3";
                 RA_InputFields.NumericInput_Value(ref provider, amount, NumberValue_Style.Zero, Precision_Style.SevenPrecision);
                 Assert.Equal("0.00", amount.Text);
+                Assert.True(RA_InputFields.NumericInput_Value(ref provider, amount, NumberValue_Style.Zero, Precision_Style.Default));
+                amount.Text = "-3";
+                Assert.True(RA_InputFields.NumericInput_Value(ref provider, amount, NumberValue_Style.Negative, Precision_Style.Default));
 
                 DXValidationProvider other = Provider(form);
                 amount.Text = "2.5";
@@ -187,6 +199,9 @@ namespace Security.Tests
                 amount.Text = "0";
                 Assert.False(Tools.CheckInputFields_NumberValue(ref other, amount, NumberFormat_Style.Allow_PositiveOnly, NumberPrecision_Style.FourPrecision));
                 Assert.Equal("0.0000", amount.Text);
+                Assert.True(Tools.CheckInputFields_NumberValue(ref other, amount, NumberFormat_Style.Allow_Zero, NumberPrecision_Style.Default));
+                amount.Text = "-3";
+                Assert.True(Tools.CheckInputFields_NumberValue(ref other, amount, NumberFormat_Style.Allow_Negative, NumberPrecision_Style.Default));
 
                 amount.Text = "abc";
                 Assert.Equal(new[] { "Number Text: Invalid number.. " },
@@ -225,14 +240,22 @@ namespace Security.Tests
                 notEmpty.Dtvalidator = provider;
                 Screen.Raise(second, "OnLeave", EventArgs.Empty);
                 Assert.Equal("Enter Mandatory .. Please enter a value", provider.GetError(second));
+                Assert.Same(second, form.ActiveControl);
+                // Leaving the filled field checks it alone: the blank one checked before keeps the focus.
+                Screen.Raise(first, "OnLeave", EventArgs.Empty);
+                Assert.Same(second, form.ActiveControl);
                 Assert.False(notEmpty.CheckAll_InputFields());
                 second.Text = "now filled";
                 Assert.True(notEmpty.CheckAll_InputFields());
 
                 InputFields_Validation validation = new InputFields_Validation(form);
                 validation.AddControl(first, true);
+                validation.AddControl(second, true);
                 first.Text = "";
                 Assert.False(validation.CheckAll_InputFields());
+                Assert.Same(first, form.ActiveControl);
+                Screen.Raise(second, "OnLeave", EventArgs.Empty);
+                Assert.Same(first, form.ActiveControl);
             }
         }
 

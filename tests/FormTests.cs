@@ -1,7 +1,9 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using SolvoRio.Library_Resources;
@@ -58,7 +60,7 @@ namespace Security.Tests
             Assert.Equal(60, grid.Columns["colCode"].Width);
             Assert.Equal(150, grid.Columns["colName"].Width);
             Assert.Equal("dd/MM/yyyy", grid.Columns["colDate"].DefaultCellStyle.Format);
-            Assert.Equal("2", grid.Columns["colPrice"].DefaultCellStyle.Format);
+            Assert.Equal("N2", grid.Columns["colPrice"].DefaultCellStyle.Format);
 
             DoubleClick(grid, CellOf(grid, 1));
 
@@ -87,7 +89,7 @@ namespace Security.Tests
         {
             PopupTableFields.FormCaption = "Items by date";
             PopupTableFields.LabelCaption = "Date";
-            PopupFormbyDateRange popup = new PopupFormbyDateRange(table, "", "Code,Name", "Code,Name", ",", ",", "Date");
+            PopupFormbyDateRange popup = new PopupFormbyDateRange(table, "", "Code,Name,Price", "Code,Name,Cost", ",,", ",,NUMERIC\"N2\"", "Date");
             Screen.Show(popup);
             Screen.Find<DateEdit>(popup, "TxtFromDate").DateTime = from;
             Screen.Find<DateEdit>(popup, "TxtToDate").DateTime = to;
@@ -98,26 +100,40 @@ namespace Security.Tests
         [Fact]
         public void PopupByDateRange_FindKeepsTheRangeAndDoubleClickReturnsTheListedFields()
         {
-            PopupFormbyDateRange popup = PopupByDate(Items(), new DateTime(2024, 3, 5), new DateTime(2024, 3, 9));
-            DataGridView grid = Screen.Find<DataGridView>(popup, "gridListing");
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            // A day-first culture: the range must still be 5 to 9 March.
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-GB");
+            try
+            {
+                PopupFormbyDateRange popup = PopupByDate(Items(), new DateTime(2024, 3, 5), new DateTime(2024, 3, 9));
+                DataGridView grid = Screen.Find<DataGridView>(popup, "gridListing");
 
-            Assert.Equal("From Date", Screen.Find<Label>(popup, "LabelFrom").Text);
-            Assert.Equal(new[] { "B2", "C3" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["colCode"].Value));
-            Assert.False(grid.Columns["colPrice"].Visible);
+                Assert.Equal("From Date", Screen.Find<Label>(popup, "LabelFrom").Text);
+                Assert.Equal(new[] { "B2", "C3" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["colCode"].Value));
+                Assert.False(grid.Columns["colDate"].Visible);
+                Assert.Equal("N2", grid.Columns["colPrice"].DefaultCellStyle.Format);
 
-            grid.CurrentCell = grid.Rows[1].Cells["colName"];
-            Screen.Raise(grid, "OnDoubleClick", EventArgs.Empty);
+                grid.CurrentCell = grid.Rows[1].Cells["colName"];
+                Screen.Raise(grid, "OnDoubleClick", EventArgs.Empty);
 
-            Assert.Equal(new[] { "C3", "Cherry" }, PopupTableFields.sSelected);
-            Assert.True(popup.IsDisposed);
+                Assert.Equal(new[] { "C3", "Cherry", "3" }, PopupTableFields.sSelected);
+                Assert.True(popup.IsDisposed);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]
         public void PopupByDateRange_RangeOutsideTheRowsKeepsNone()
         {
             PopupFormbyDateRange popup = PopupByDate(Items(), new DateTime(2024, 4, 1), new DateTime(2024, 4, 30));
-            Assert.Equal(0, Screen.Find<DataGridView>(popup, "gridListing").Rows.Count);
-            popup.Close();
+            DataGridView grid = Screen.Find<DataGridView>(popup, "gridListing");
+            Assert.Equal(0, grid.Rows.Count);
+            Screen.Raise(grid, "OnDoubleClick", EventArgs.Empty);
+            Assert.Equal(new[] { "", "", "" }, PopupTableFields.sSelected);
+            Assert.True(popup.IsDisposed);
         }
 
         private static Form MdiParent()

@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -96,11 +97,16 @@ namespace Security.Tests
             using (CompanyProfile dialog = OpenDialog("3"))
             {
                 Box(dialog, "TxtROC_No").Text = "R-2";
-                Dialogs.Ok(() => Screen.Find<Button>(dialog, "btnSave").PerformClick());
+                Assert.Empty(Dialogs.Ok(() => Screen.Find<Button>(dialog, "btnSave").PerformClick()));
                 DXValidationProvider validation = Screen.Field<DXValidationProvider>(dialog, "dxValidationProvider1");
                 Assert.Equal("Enter Mandatory .. Please enter a value", validation.GetError(Box(dialog, "TxtCompanyName")));
                 Assert.Equal("", validation.GetError(Box(dialog, "TxtROC_No")));
+                // Leaving a filled field checks it alone, so the blank company name keeps the focus.
+                Box(dialog, "TxtAddress1").Text = "MAIN ST";
+                Screen.Raise(Box(dialog, "TxtAddress1"), "OnLeave", EventArgs.Empty);
+                Assert.Same(Box(dialog, "TxtCompanyName"), dialog.ActiveControl);
             }
+            Assert.Empty(Profiles.Stored());
             using (CompanyProfile dialog = OpenDialog("1"))
             {
                 Assert.False(Screen.Find<GroupControl>(dialog, "groupProfileInput").Enabled);

@@ -59,6 +59,8 @@ namespace Security.Tests
             combo.Text = "XX - None";
             Assert.Equal("Invalid Type", Tools.GetArrayValue(combo, codes, 2, ScanArray_ReturnValue.CodeOnly, ScanArray_StatusValue.ErrorCode));
             Assert.Equal(" ", Tools.GetArrayValue(combo, codes, 2, ScanArray_ReturnValue.CodeOnly, ScanArray_StatusValue.EmptyValue));
+            combo.Text = "S";
+            Assert.Equal("Invalid Type", Tools.GetArrayValue(combo, codes, 2, ScanArray_ReturnValue.CodeOnly, ScanArray_StatusValue.ErrorCode));
         }
 
         [Fact]

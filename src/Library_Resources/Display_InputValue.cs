@@ -28,13 +28,13 @@ namespace SolvoRio.Library_Resources
                 }
 
                 /// <summary>
-                /// Unlike the first overload, a null mText throws here, because ToString is called
-                /// without a null check.
+                /// Like the first overload, a null mText is shown as an empty field.
                 /// </summary>
                 public static void TextValue(TextEdit mInputField, string mText, bool lTrue, AdjustRight AdjRight)
                 {
                         Color lColor = Color.SlateBlue;
 
+                        if (mText == null) { mText = ""; }
                         mInputField.Text = mText.ToString();
 
                         // Right alignment is applied one way when the field is enabled

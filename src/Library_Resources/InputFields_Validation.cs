@@ -83,7 +83,7 @@ namespace SolvoRio.Library_Resources
             dtvalidator.SetValidationRule(inputCtrl, nonEmptyValidationRule);
 
             // Validate this input control and return result
-            result = dtvalidator.Validate();
+            result = dtvalidator.Validate(inputCtrl);
             return (result);
         }
 

@@ -97,9 +97,9 @@ namespace SolvoRio.Library_Resources
                             }
                             else if (formats[0].Trim().ToUpper().ToString() == "NUMERIC")
                             {
-                                // Takes the single character at index 9 as the numeric format
-                                // string. For example "NUMERIC, 2" gives "2".
-                                String decFormat = PopupTableFields.ColumnsFormat[i].Substring(9, 1);
+                                // Takes the two characters after NUMERIC" as the numeric format
+                                // string. For example NUMERIC"N2" gives "N2".
+                                String decFormat = PopupTableFields.ColumnsFormat[i].Substring(8, 2);
                                 gridViewItem.Columns[p].DisplayFormat.FormatType = FormatType.Numeric;
                                 gridViewItem.Columns[p].DisplayFormat.FormatString = decFormat;
                             }
@@ -124,10 +124,10 @@ namespace SolvoRio.Library_Resources
         private void FindButton_Click(object sender, EventArgs e)
         {
             // Builds a DataView RowFilter with an inclusive range on FilterField. Dates are
-            // written as MM/dd/yyyy inside quotes, so a From of 5 March and a To of 9 March give
-            // "Date >='03/05/2024' and Date<='03/09/2024'".
-            PopupTableFields.Filter = FilterField + " >='" + TxtFromDate.DateTime.ToString("MM/dd/yyyy") + "' and " +
-                    FilterField + "<='" + TxtToDate.DateTime.ToString("MM/dd/yyyy") + "'";
+            // written as invariant MM/dd/yyyy date literals, so a From of 5 March and a To of 9 March
+            // give "Date >=#03/05/2024# and Date<=#03/09/2024#" under any culture.
+            PopupTableFields.Filter = FilterField + " >=#" + TxtFromDate.DateTime.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "# and " +
+                    FilterField + "<=#" + TxtToDate.DateTime.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "#";
             DataTableView.Table = DBTableData;
             DataTableView.RowFilter = PopupTableFields.Filter;
             gridListing.DataSource = DataTableView;
@@ -141,12 +141,12 @@ namespace SolvoRio.Library_Resources
         private void gridListing_DoubleClick(object sender, EventArgs e)
         {
             // Copies the focused row's value for each listed field, in FieldsName order, into
-            // sSelected for the caller to read once the form closes.
+            // sSelected for the caller to read once the form closes; with no row, each is empty.
             PopupTableFields.sSelected = new string[PopupTableFields.FieldsName.Length];
             for (int i = 0; i < PopupTableFields.FieldsName.Length; i++)
             {
-                PopupTableFields.sSelected[i] = gridViewItem.GetRowCellValue(
-                    gridViewItem.FocusedRowHandle, PopupTableFields.FieldsName[i].Trim().ToString()).ToString();
+                PopupTableFields.sSelected[i] = Convert.ToString(gridViewItem.GetRowCellValue(
+                    gridViewItem.FocusedRowHandle, PopupTableFields.FieldsName[i].Trim().ToString()));
             }
 
             Close();

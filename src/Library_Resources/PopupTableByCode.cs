@@ -103,9 +103,9 @@ namespace SolvoRio.Library_Resources
 						    }
 						    else if (myStr[0].Trim().ToUpper().ToString()=="NUMERIC")
 						    {
-							    // Takes the single character at index 9. In NUMERIC"N2" that is
-							    // "2". The keyword must start the string without padding.
-							    String DigitAfterDec = PopupTableFields.ColumnsFormat[j].Substring(9,1);
+							    // Takes the two characters at index 8 as the format string. In NUMERIC"N2"
+							    // that is "N2". The keyword must start the string without padding.
+							    String DigitAfterDec = PopupTableFields.ColumnsFormat[j].Substring(8,2);
 							    gridViewItem.Columns[i].DisplayFormat.FormatType=DevExpress.Utils.FormatType.Numeric;
 							    gridViewItem.Columns[i].DisplayFormat.FormatString = DigitAfterDec;
 						    }

@@ -19,7 +19,7 @@ namespace SolvoRio.Library_Resources
                                       int KeySize,
                                       FixArray_ReturnValue ReturnValue)
         {
-            string strRetVal = "";
+            string strRetVal = ReturnValue == FixArray_ReturnValue.ReturnWith_EmptyValue ? "" : "Invalid";
             int i;
 
             if (ReturnValue == FixArray_ReturnValue.ReturnWith_EmptyValue)

@@ -60,7 +60,8 @@ namespace SolvoRio.Library_Resources
         {
             if (lTrue)
             {
-                dxValidationProvider1.Dispose();
+                dxValidationProvider1.SetValidationRule(mInput, null);
+                dxValidationProvider1.RemoveControlError(mInput);
                 return true;
             }
 
@@ -135,6 +136,7 @@ namespace SolvoRio.Library_Resources
                         mInput.Text = "0.00";
                     else
                     {
+                        Lreturn = true;
                         switch (Set_Precision)
                         {
                             case Precision_Style.Default:
@@ -211,6 +213,7 @@ namespace SolvoRio.Library_Resources
                     }
                     break;
                 case NumberValue_Style.Negative:
+                    Lreturn = true;
                     break;
                 default:
                     break;

@@ -20,11 +20,8 @@ namespace SolvoRio.Library_Resources
         /// <summary>
         /// This procedure is to mark the VALIDATIONPROVIDER usage
         /// 
-        /// Value set to bTrue, will cause the forms to
-        /// default LEAVE event to Clear the Validation of all controls.
-        /// 
-        /// This behavior is seem to be buggy, hence set bTrue = false,
-        /// to disable this behavior
+        /// Value set to bTrue clears the rule and the error of mInput alone;
+        /// the rules of the other controls stay in the provider.
         /// 
         /// </summary>
         /// <param name="dxValidationProvider1"> Inherits the object dxValidationProvider1 as the initial parameter</param>
@@ -32,7 +29,8 @@ namespace SolvoRio.Library_Resources
         {
             if (lTrue == true)
             {
-                dxValidationProvider1.Dispose();
+                dxValidationProvider1.SetValidationRule(mInput, null);
+                dxValidationProvider1.RemoveControlError(mInput);
                 return true;
             }
             else
@@ -126,6 +124,7 @@ namespace SolvoRio.Library_Resources
                      }
                      else 
                     {
+                        bRet = true;
                         switch (Set_NumberPrecision)
                         {
                             case NumberPrecision_Style.Default:
@@ -211,6 +210,7 @@ namespace SolvoRio.Library_Resources
                      break;
 
                 case NumberFormat_Style.Allow_Negative:
+                        bRet = true;
                         break;
             }
             return bRet;
@@ -358,7 +358,7 @@ namespace SolvoRio.Library_Resources
             int i;
             if (mInput.Text.Length > 0)
             {
-                strValue = mInput.Text.ToString().Substring(0, KeySize).Trim();
+                strValue = mInput.Text.ToString().Substring(0, Math.Min(KeySize, mInput.Text.Length)).Trim();
 
             }
             else

@@ -74,9 +74,20 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         {
         }
 
+        /// <summary>Gives the control its rule; a null rule takes the control's rule away.</summary>
         public void SetValidationRule(Control control, ValidationRuleBase rule)
         {
+            if (rule == null)
+            {
+                rules.Remove(control);
+                return;
+            }
             rules[control] = rule;
+        }
+
+        public void RemoveControlError(Control control)
+        {
+            SetError(control, "");
         }
 
         /// <summary>Checks every control given a rule so far; shows each failing rule's text at its control.</summary>
@@ -90,6 +101,19 @@ namespace DevExpress.XtraEditors.DXErrorProvider
                 valid &= passes;
             }
             return valid;
+        }
+
+        /// <summary>Checks the one control's rule, if it has one; shows its text at the control when it fails.</summary>
+        public bool Validate(Control control)
+        {
+            ValidationRuleBase rule;
+            if (!rules.TryGetValue(control, out rule))
+            {
+                return true;
+            }
+            bool passes = rule.Validate(control);
+            SetError(control, passes ? "" : rule.ErrorText);
+            return passes;
         }
     }
 

@@ -155,10 +155,12 @@ namespace SolvoRio.Library_Resources.StandardForm
         private void btnSave_Click(object sender, EventArgs e) {
             if (!CheckNotEmpty(TxtCompanyName)) {
                 TxtCompanyName.Focus();
+                return;
             }
 
             if (!CheckNotEmpty(TxtROC_No)) {
                 TxtROC_No.Focus();
+                return;
             }
 
             try
@@ -295,9 +297,8 @@ namespace SolvoRio.Library_Resources.StandardForm
         }
 
         /// <summary>
-        /// Validate checks every control that has been given a rule so far, not just mInput. Once a
-        /// field has been checked, a later check of another field also fails while the earlier one
-        /// is blank.
+        /// Gives mInput the not-blank rule and checks mInput alone, so a blank field checked earlier
+        /// does not fail the check of another field.
         /// </summary>
         private bool CheckNotEmpty(TextEdit mInput) {
             var Is_OK = false;
@@ -305,7 +306,7 @@ namespace SolvoRio.Library_Resources.StandardForm
             notEmptyRule.ConditionOperator = ConditionOperator.IsNotBlank;
             notEmptyRule.ErrorText = "Enter Mandatory .. Please enter a value";
             dxValidationProvider1.SetValidationRule(mInput, notEmptyRule);
-            Is_OK = dxValidationProvider1.Validate();
+            Is_OK = dxValidationProvider1.Validate(mInput);
             return Is_OK;
         }
 

@@ -80,9 +80,8 @@ namespace SolvoRio.Library_Resources
                 {
                         string mDisplayValue = "";
 
-                        // Trim is called before the null check, so a null mColumn throws here.
-                        // "00:00" stands for "no time" and is shown as empty.
-                        if (mColumn.Trim() == "00:00")
+                        // "00:00" stands for "no time" and is shown as empty, as is a null mColumn.
+                        if (mColumn != null && mColumn.Trim() == "00:00")
                         {
                                 mDisplayValue = "";
                         }

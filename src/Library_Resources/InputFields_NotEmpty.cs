@@ -58,6 +58,7 @@ namespace SolvoRio.Library_Resources
         }
         public void ClearList()
         {
+            foreach (Control inputCtrl in _list.Values) { inputCtrl.Leave -= new EventHandler(inputCtrl_Leave); }
             _list.Clear();
         }
         //Call Either from OnLeave or manually called

@@ -20,7 +20,7 @@ namespace SolvoRio.RA_Security
             {
                 if (cpuInfo == string.Empty)
                 {
-                    cpuInfo = mo.Properties[att].Value.ToString();
+                    cpuInfo = System.Convert.ToString(mo.Properties[att].Value);
                 }
             }
             return cpuInfo;

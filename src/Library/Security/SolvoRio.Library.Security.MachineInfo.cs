@@ -14,7 +14,7 @@ namespace SolvoRio.Library.Security
             {
                 if (motherboard == string.Empty)
                 {
-                    motherboard = mo.Properties["ProcessorId"].Value.ToString();
+                    motherboard = System.Convert.ToString(mo.Properties["ProcessorId"].Value);
                 }
             }
             return motherboard;

@@ -94,11 +94,9 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         public bool Validate()
         {
             bool valid = true;
-            foreach (KeyValuePair<Control, ValidationRuleBase> entry in rules)
+            foreach (Control control in rules.Keys)
             {
-                bool passes = entry.Value.Validate(entry.Key);
-                SetError(entry.Key, passes ? "" : entry.Value.ErrorText);
-                valid &= passes;
+                valid &= Validate(control);
             }
             return valid;
         }

@@ -27,7 +27,7 @@ namespace SolvoRio.Library_Resources
 
         public static Decimal Get_NumericValue(TextEdit mTextEditor)
         {
-            Decimal dNumber = new Decimal(00, 00, 00, false, 02);
+            Decimal dNumber = 0.00M;
 
             if (string.IsNullOrEmpty(mTextEditor.Text))
             {
@@ -60,7 +60,7 @@ namespace SolvoRio.Library_Resources
         /// <returns></returns>
         public static Int32 Get_IntegerValue(TextEdit mTextEditor)
         {
-            Int32 intValue = 00;
+            Int32 intValue = 0;
 
             if (string.IsNullOrEmpty(mTextEditor.Text))
             {
@@ -85,7 +85,7 @@ namespace SolvoRio.Library_Resources
             if (mTextEditor.Text.ToString().Contains("-"))
             {
                 string[] arrText = mTextEditor.Text.ToString().Split('-');
-                strLookupValue = arrText[00].Trim();
+                strLookupValue = arrText[0].Trim();
             }
             else
             {
@@ -109,7 +109,7 @@ namespace SolvoRio.Library_Resources
             if (mTextEditor.Text.ToString().Contains("-"))
             {
                 string[] arrText = mTextEditor.Text.ToString().Split('-');
-                strLookupValue = arrText[00].Trim();
+                strLookupValue = arrText[0].Trim();
             }
             else
             { 

@@ -242,7 +242,7 @@ namespace SolvoRio.Library_Resources
                                 mInputField.SelectedIndex = 1;
                         }
 
-                        bool lTrue = (lDisplay ? true : false);
+                        bool lTrue = lDisplay;
 
                         mInputField.Enabled = lTrue;
                         mInputField.Properties.Appearance.ForeColor = lColor;
@@ -266,7 +266,7 @@ namespace SolvoRio.Library_Resources
                                 mInputField.SelectedIndex = 1;
                         }
 
-                        bool lTrue = (lDisplay ? true : false);
+                        bool lTrue = lDisplay;
 
                         mInputField.Enabled = lTrue;
                         mInputField.Properties.Appearance.ForeColor = lColor;

@@ -39,7 +39,7 @@ namespace SolvoRio.Library_Resources
                 childForm.Text = FormLabel.ToString().Trim();
             }
 
-            childForm.MdiParent = (Form)MainForm;
+            childForm.MdiParent = mainform;
             childForm.Show();
 
             if (childForm.Enabled == false)
@@ -62,7 +62,7 @@ namespace SolvoRio.Library_Resources
                     } 
             } 
 
-            childForm.MdiParent = (Form)MainForm;
+            childForm.MdiParent = mainform;
             childForm.Show();
         }
 
@@ -186,7 +186,7 @@ namespace SolvoRio.Library_Resources
                 childForm.Text = FormLabel.ToString().Trim();
             }
 
-            childForm.MdiParent = (Form)MainForm;
+            childForm.MdiParent = mainform;
             childForm.Show();
 
             if (childForm.Enabled == false)

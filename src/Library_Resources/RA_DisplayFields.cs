@@ -12,7 +12,7 @@ namespace SolvoRio.Library_Resources
         {
             Color mForeColor = System.Drawing.Color.SlateBlue;
             mInputField.Text = string.IsNullOrEmpty(mText) ? "" : mText.ToString().Trim();
-            mInputField.Enabled = ((EditType == Editable.Enable) ? true : false);
+            mInputField.Enabled = EditType == Editable.Enable;
             mInputField.Properties.Appearance.ForeColor = mForeColor;
         }
 
@@ -24,7 +24,7 @@ namespace SolvoRio.Library_Resources
             else
                 mInputField.DateTime = mText;
 
-            mInputField.Enabled = ((EditType == Editable.Enable) ? true : false);
+            mInputField.Enabled = EditType == Editable.Enable;
             mInputField.Properties.Appearance.ForeColor = mForeColor;
             mInputField.Properties.AppearanceDisabled.BackColor = System.Drawing.Color.White;
         }
@@ -37,7 +37,7 @@ namespace SolvoRio.Library_Resources
             else
                 mInputField.Text = mText.ToShortDateString();
 
-            mInputField.Enabled = ((EditType == Editable.Enable) ? true : false);
+            mInputField.Enabled = EditType == Editable.Enable;
             mInputField.Properties.Appearance.ForeColor = mForeColor;
         }
 
@@ -45,7 +45,7 @@ namespace SolvoRio.Library_Resources
         {
             Color mForeColor = System.Drawing.Color.SlateBlue;
             mInputField.EditValue = mText;
-            mInputField.Enabled = ((EditType == Editable.Enable) ? true : false);
+            mInputField.Enabled = EditType == Editable.Enable;
             mInputField.Properties.Appearance.ForeColor = mForeColor;
         }
 
@@ -58,7 +58,7 @@ namespace SolvoRio.Library_Resources
         {
             Color mForeColor = System.Drawing.Color.SlateBlue;
             mInputField.Text = mText.ToString();
-            mInputField.Enabled = ((EditType == Editable.Enable) ? true : false);
+            mInputField.Enabled = EditType == Editable.Enable;
             mInputField.Properties.Appearance.ForeColor = mForeColor;
             mInputField.Properties.AppearanceDisabled.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
         }
@@ -67,7 +67,7 @@ namespace SolvoRio.Library_Resources
         {
             Color mForeColor = System.Drawing.Color.SlateBlue;
             mInputField.Checked = lText;
-            mInputField.Enabled = ((EditType == Editable.Enable) ? true : false);
+            mInputField.Enabled = EditType == Editable.Enable;
             mInputField.Properties.Appearance.ForeColor = mForeColor;
         }
 
@@ -75,7 +75,7 @@ namespace SolvoRio.Library_Resources
         {
             Color mForeColor = System.Drawing.Color.SlateBlue;
             mInputField.SelectedIndex = lText == false ? 0 : 1;
-            mInputField.Enabled = ((EditType == Editable.Enable) ? true : false);
+            mInputField.Enabled = EditType == Editable.Enable;
             mInputField.Properties.Appearance.ForeColor = mForeColor;
         }
 

@@ -136,7 +136,7 @@ namespace SolvoRio.Library_Resources.StandardForm
         {
             bool blnValue = false;
             int iNum = pDBConnect.DBDataset.Tables[TableName.CompanyProfile].Rows.Count;
-            blnValue = (iNum > 0) ? true : false;
+            blnValue = iNum > 0;
 
             return blnValue;
         }

@@ -19,15 +19,11 @@ namespace SolvoRio.Library_Resources
         }
 
         /// <summary>
-        /// Runs the key's SeekSQL on the given connection; TableName is read but the result depends
-        /// only on FetchRecord.
+        /// Runs the key's SeekSQL on the given connection; true when it returns a row.
         /// </summary>
         public static Boolean Check_RecordExist(Appl_MainKey ApplKey, DBMethods _DBConnect)
         {
-            String sTableName = ApplKey.TableName;
-            String mSQLStatement = ApplKey.SeekSQL;
-
-            return _DBConnect.FetchRecord(mSQLStatement);
+            return _DBConnect.FetchRecord(ApplKey.SeekSQL);
         }
 
         /// <summary>
@@ -64,8 +60,7 @@ namespace SolvoRio.Library_Resources
         /// </summary>
         public static Boolean Check_TableCode(Appl_MainKey ApplKey, DataSet DBDataset)
         {
-            String TableName = ApplKey.TableName;
-            DataRow[] DRows = DBDataset.Tables[TableName].Select(ApplKey.SeekKey);
+            DataRow[] DRows = DBDataset.Tables[ApplKey.TableName].Select(ApplKey.SeekKey);
             return (DRows.Length > 0);
         }
     }

@@ -243,7 +243,6 @@ namespace SolvoRio.Library_Resources
             //         : from DataBase = Y / N
 
             string RetValue = "No ";
-            string checkvalue = "";
 
             if (mInput == "")
             {

@@ -1,5 +1,3 @@
-#region
-
 using System;
 using System.Data;
 using System.Windows.Forms;
@@ -9,8 +7,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Mask;
 using SolvoRio.Library.DBComponents;
-
-#endregion
 
 namespace SolvoRio.Library_Resources.StandardForm
 {
@@ -77,8 +73,7 @@ namespace SolvoRio.Library_Resources.StandardForm
             MyProfile_Info = new CompanyProfile_BaseClass.EntityName();
 
             //Load Company Profile Table here
-            var IsReady = Load_CompanyProfileTables();
-            if (!IsReady) {
+            if (!Load_CompanyProfileTables()) {
                 return;
             }
 
@@ -121,18 +116,12 @@ namespace SolvoRio.Library_Resources.StandardForm
         }
 
         public bool Load_CompanyProfileTables() {
-            var cmdString = "";
-
             try {
-                cmdString = "Select * from " + DBTableName;
+                var cmdString = "Select * from " + DBTableName;
 
                 // Fills DBDataset under the key DBTableName. Callers index Tables[DBTableName], so
                 // both names must match.
-                var IsReady = DBAccess.GetTableRecords(DBTableName, cmdString, ref DBDataset);
-                if (!IsReady) {
-                    return false;
-                }
-                return true;
+                return DBAccess.GetTableRecords(DBTableName, cmdString, ref DBDataset);
             } catch (Exception ex) {
                 MessageBox.Show(ex.Source + "\n" + ex.Message, "Load Company Profile Tables");
                 return false;
@@ -301,13 +290,11 @@ namespace SolvoRio.Library_Resources.StandardForm
         /// does not fail the check of another field.
         /// </summary>
         private bool CheckNotEmpty(TextEdit mInput) {
-            var Is_OK = false;
             var notEmptyRule = new ConditionValidationRule();
             notEmptyRule.ConditionOperator = ConditionOperator.IsNotBlank;
             notEmptyRule.ErrorText = "Enter Mandatory .. Please enter a value";
             dxValidationProvider1.SetValidationRule(mInput, notEmptyRule);
-            Is_OK = dxValidationProvider1.Validate(mInput);
-            return Is_OK;
+            return dxValidationProvider1.Validate(mInput);
         }
 
         /// <summary>

@@ -71,9 +71,7 @@ namespace SolvoRio.Library_Resources.StandardForm
 
         public EntityName Update_FieldName(DataRow dr)
         {
-            EntityName MyEntity_Info = new EntityName();
-
-            MyEntity_Info = this.Init_FieldName(); 
+            EntityName MyEntity_Info = this.Init_FieldName();
 
             if (dr == null)
             {
@@ -101,9 +99,7 @@ namespace SolvoRio.Library_Resources.StandardForm
 
         public EntityName Fetch_DefaultRecord(DataSet DBDataset)
         {
-            EntityName MyEntity_Info = new EntityName();
-
-            MyEntity_Info = this.Init_FieldName(); 
+            EntityName MyEntity_Info = this.Init_FieldName();
 
             if (DBDataset.Tables[DBTableName].Rows.Count > 0)
             {
@@ -168,11 +164,6 @@ namespace SolvoRio.Library_Resources.StandardForm
                 }
 
                 flgOK = Update_DBAdapter(DBTableName);
-
-                if (flgOK == false)
-                {
-                    flgOK = false;
-                }
             }
             catch (Exception err)
             {

@@ -95,19 +95,19 @@ namespace SolvoRio.Library_Resources
 						}
 						if(PopupTableFields.ColumnsFormat[j].ToString()!="")
 						{
-						    String[] myStr = PopupTableFields.ColumnsFormat[j].Split('"');
-						    if(myStr[0].Trim().ToUpper().ToString()=="DATETIME")
+						    String[] formats = PopupTableFields.ColumnsFormat[j].Split('"');
+						    if(formats[0].Trim().ToUpper().ToString()=="DATETIME")
 						    {
 							    gridViewItem.Columns[i].DisplayFormat.FormatType=DevExpress.Utils.FormatType.Custom;
 							    gridViewItem.Columns[i].DisplayFormat.FormatString = "dd/MM/yyyy";
 						    }
-						    else if (myStr[0].Trim().ToUpper().ToString()=="NUMERIC")
+						    else if (formats[0].Trim().ToUpper().ToString()=="NUMERIC")
 						    {
 							    // Takes the two characters at index 8 as the format string. In NUMERIC"N2"
 							    // that is "N2". The keyword must start the string without padding.
-							    String DigitAfterDec = PopupTableFields.ColumnsFormat[j].Substring(8,2);
+							    String decFormat = PopupTableFields.ColumnsFormat[j].Substring(8,2);
 							    gridViewItem.Columns[i].DisplayFormat.FormatType=DevExpress.Utils.FormatType.Numeric;
-							    gridViewItem.Columns[i].DisplayFormat.FormatString = DigitAfterDec;
+							    gridViewItem.Columns[i].DisplayFormat.FormatString = decFormat;
 						    }
 						    else
 						    {
@@ -151,14 +151,14 @@ namespace SolvoRio.Library_Resources
 		private void gridListing_MouseDoubleClick(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			
-			DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo gs = gridViewItem.CalcHitInfo(new System.Drawing.Point(e.X,e.Y));			
+			DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo hitInfo = gridViewItem.CalcHitInfo(new System.Drawing.Point(e.X,e.Y));			
 			DevExpress.XtraGrid.Views.Base.ColumnView view = (DevExpress.XtraGrid.Views.Base.ColumnView)gridListing.MainView;
             
 			// Negative handles, such as the header or the auto-filter row, clear the pick and keep
 			// the form open.
-			if(gs.RowHandle>-1)
+			if(hitInfo.RowHandle>-1)
 			{
-			    PopupTableFields.DBTableRow = view.GetDataRow(gs.RowHandle);
+			    PopupTableFields.DBTableRow = view.GetDataRow(hitInfo.RowHandle);
 				this.Close();
 			}
 			else

@@ -102,9 +102,9 @@ namespace SolvoRio.Library_Resources.StandardForm
 
             // Runs last so it overrides the Enabled states set above. Only user type "3" can reach
             // the input group and the Edit/Save buttons, even for an existing profile.
-            var DefaultState = UserLogin_Value.User_Type == "3";
-            groupControl2.Enabled = DefaultState;
-            groupProfileInput.Enabled = DefaultState;
+            var IsAdministrator = UserLogin_Value.User_Type == "3";
+            groupControl2.Enabled = IsAdministrator;
+            groupProfileInput.Enabled = IsAdministrator;
         }
 
         private void SetAgentCode_InputFieds() {
@@ -218,7 +218,7 @@ namespace SolvoRio.Library_Resources.StandardForm
             TxtLevel.Text = MyProfile_Info.Contact_Level.Trim();
             TxtPostCode.Text = MyProfile_Info.Post_Code.Trim();
 
-            SetBackGroundColor();
+            SetForeColor();
         }
 
         //Update Input Fields from the table
@@ -238,26 +238,26 @@ namespace SolvoRio.Library_Resources.StandardForm
             TxtLevel.Text = dr["Contact_Level"].ToString().Trim();
             TxtPostCode.Text = dr["Post_Code"].ToString().Trim();
 
-            SetBackGroundColor();
+            SetForeColor();
         }
 
         /// <summary>
         /// Gives the loaded values a SlateBlue foreground.
         /// </summary>
-        private void SetBackGroundColor() {
+        private void SetForeColor() {
 
-            var abc = System.Drawing.Color.SlateBlue;
-            TxtOnlineID.Properties.Appearance.ForeColor = abc;
-            TxtCompanyName.Properties.Appearance.ForeColor = abc;
-            TxtROC_No.Properties.Appearance.ForeColor = abc;
-            TxtAddress2.Properties.Appearance.ForeColor = abc ;
-            TxtAddress3.Properties.Appearance.ForeColor =abc;
-            TxtAddress1.Properties.Appearance.ForeColor =abc;
-            TxtTelNo.Properties.Appearance.ForeColor = abc;
-            TxtFaxNo.Properties.Appearance.ForeColor =abc;
-            TxtContactPerson.Properties.Appearance.ForeColor =abc;
-            TxtLevel.Properties.Appearance.ForeColor =abc;
-            TxtPostCode.Properties.Appearance.ForeColor = abc;
+            var lColor = System.Drawing.Color.SlateBlue;
+            TxtOnlineID.Properties.Appearance.ForeColor = lColor;
+            TxtCompanyName.Properties.Appearance.ForeColor = lColor;
+            TxtROC_No.Properties.Appearance.ForeColor = lColor;
+            TxtAddress2.Properties.Appearance.ForeColor = lColor;
+            TxtAddress3.Properties.Appearance.ForeColor = lColor;
+            TxtAddress1.Properties.Appearance.ForeColor = lColor;
+            TxtTelNo.Properties.Appearance.ForeColor = lColor;
+            TxtFaxNo.Properties.Appearance.ForeColor = lColor;
+            TxtContactPerson.Properties.Appearance.ForeColor = lColor;
+            TxtLevel.Properties.Appearance.ForeColor = lColor;
+            TxtPostCode.Properties.Appearance.ForeColor = lColor;
         }
 
         private void TxtAddress1_Leave(object sender, EventArgs e) {

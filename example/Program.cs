@@ -81,7 +81,7 @@ namespace Security.Example
         private void CheckActivation()
         {
             string message = "";
-            bool activated = Activation.CheckActivation(ConfigurationSettings.AppSettings["SystemID"], ref message);
+            bool activated = Activation.CheckActivation(ConfigurationManager.AppSettings["SystemID"], ref message);
             MessageBox.Show(activated ? "The product is activated." : message, "Check Activation");
         }
 

@@ -125,7 +125,6 @@ namespace SolvoRio.Library_Resources.StandardForm
             dr["Contact_Level"] = _Info.Contact_Level.Trim();
 
             dr["OnlineID"] = RASecurity.EnDecrypt(_Info.OnlineID.Trim());
-            dr["Post_Code"] = _Info.Post_Code.Trim(); 
         }
 
         private bool Check_TableRecord(DBLayer_Value pDBConnect)

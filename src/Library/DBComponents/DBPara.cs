@@ -12,7 +12,7 @@ namespace SolvoRio.Library.DBComponents
         /// </summary>
         public static string DBType
         {
-            get { return ConfigurationSettings.AppSettings["DBType"]; }
+            get { return ConfigurationManager.AppSettings["DBType"]; }
         }
     }
 }
